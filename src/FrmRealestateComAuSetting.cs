@@ -120,7 +120,7 @@ namespace Obsalin
             LblOptions.Text = C.Options;
             IsSaveOnlyHasPhone.Text = C.IsSaveOnlyHasPhone;
             LblInterval.Text = C.Interval;
-            LblIntervalList.Text = C.GetDetail; 
+            LblIntervalList.Text = C.GetList; 
             LblIntervalNextPage.Text = C.NextPage;
             LblIntervalDetail.Text = C.GetDetail;
             LblSecond1.Text = C.Seconds;
