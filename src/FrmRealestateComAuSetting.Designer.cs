@@ -63,7 +63,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             ClientSize = new Size(560, 470);
 
-            Load += FrmAutomartLkSetting_Load;
+            Load += FrmRealestateComAuSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

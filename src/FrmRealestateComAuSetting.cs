@@ -69,7 +69,7 @@ namespace Obsalin
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
             if (this.SdhInit)SetFilterPhoneInitial();
         }
-        private void FrmAutomartLkSetting_Load(object sender, EventArgs e)
+        private void FrmRealestateComAuSetting_Load(object sender, EventArgs e)
         {
             this.SetCfg(Session.Cfg);
             this.SdhInit = true;
