@@ -29,19 +29,19 @@ namespace Obsalin
 
             LblIntervalList = new UILabel { Name = "LblIntervalList", Bounds = new Rectangle(20, 288, 125, 23) };
             IntervalListMin = new UITextBox { Name = "IntervalListMin", Bounds = new Rectangle(150, 285, 50, 25) };
-            uiLabel11 = new UILabel { Name = "uiLabel11", Bounds = new Rectangle(205, 288, 20, 23), Text = "-" };
+            LblDash1 = new UILabel { Name = "LblDash1", Bounds = new Rectangle(205, 288, 20, 23), Text = "-" };
             IntervalListMax = new UITextBox { Name = "IntervalListMax", Bounds = new Rectangle(230, 285, 50, 25) };
             LblSecond1 = new UILabel { Name = "LblSecond1", Bounds = new Rectangle(285, 288, 100, 23) };
 
             LblIntervalNextPage = new UILabel { Name = "LblIntervalNextPage", Bounds = new Rectangle(20, 318, 125, 23) };
             IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Bounds = new Rectangle(150, 315, 50, 25) };
-            uiLabel7 = new UILabel { Name = "uiLabel7", Bounds = new Rectangle(205, 318, 20, 23), Text = "-" };
+            LblDash2 = new UILabel { Name = "LblDash2", Bounds = new Rectangle(205, 318, 20, 23), Text = "-" };
             IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Bounds = new Rectangle(230, 315, 50, 25) };
             LblSecond2 = new UILabel { Name = "LblSecond2", Bounds = new Rectangle(285, 318, 100, 23) };
 
             LblIntervalDetail = new UILabel { Name = "LblIntervalDetail", Bounds = new Rectangle(20, 348, 125, 23) };
             IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Bounds = new Rectangle(150, 345, 50, 25) };
-            uiLabel1 = new UILabel { Name = "uiLabel1", Bounds = new Rectangle(205, 348, 20, 23), Text = "-" };
+            LblDash3 = new UILabel { Name = "LblDash3", Bounds = new Rectangle(205, 348, 20, 23), Text = "-" };
             IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Bounds = new Rectangle(230, 345, 50, 25) };
             LblSecond3 = new UILabel { Name = "LblSecond3", Bounds = new Rectangle(285, 348, 100, 23) };
 
@@ -54,9 +54,9 @@ namespace Obsalin
             {
                 LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone,
                 LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo,
-                LblInterval, LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1,
-                LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3, BtnReset
+                LblInterval, LblIntervalList, IntervalListMin, LblDash1, IntervalListMax, LblSecond1,
+                LblIntervalNextPage, IntervalNextPageMin, LblDash2, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblDash3, IntervalDetailMax, LblSecond3, BtnReset
             });
             TabFilters.Controls.AddRange(new Control[] { LblFilterUrls, FilterUrls });
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
