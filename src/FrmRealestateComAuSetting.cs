@@ -77,8 +77,7 @@ namespace Obsalin
         }
         private void BtnReset_Click(object sender, EventArgs e)
         {
-           AppSettings cfg = new AppSettings();
-           SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
@@ -153,9 +152,9 @@ namespace Obsalin
             }
             catch (Exception Ex)
             {
-                App.Debug("" + Ex.Message, "SD03494");
+                App.Debug(Ex.Message, "SD03494");
             }
-            FilterPhoneInitialInfo.Text = info + "   " + Sunny.UI.BaseConfig<TranslationText>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "   " + BaseConfig<TranslationText>.Current.PhoneInitial;
         }
         protected override void Dispose(bool disposing)
         {
